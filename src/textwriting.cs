@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty; attaching this component changes nothing at runtime.
+/// </summary>
+public class textwriting : MonoBehaviour
+{
+
+
+    // Use this for initialization
+    void Start()
+    {
+
+
+    }
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}
