@@ -364,8 +364,7 @@ public class Intro:MonoBehaviour
 				case "male character":
 					resetRampCharacter();
 					resetEnvironmentCharacter();
-					// This trainer uses ramp index 4.
-					characterRamp[4].SetActive(true);
+					characterRamp[1].SetActive(true);
                               characterEnvironment[2].transform.position = new Vector3 (-2.53f, 0f, 0.8f);
                               characterEnvironment[2].transform.eulerAngles = new Vector3 (0f,70.2f, 0f);
 

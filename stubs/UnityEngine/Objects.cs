@@ -143,6 +143,7 @@ namespace UnityEngine
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
+		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 		public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
 
 		internal Component CloneTo(GameObject owner)

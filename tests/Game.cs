@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+/// <summary>Drives the example as its user would: a fresh start of a scene, then its commands.</summary>
+static class Game
+{
+	public static void Fresh(string scene = "mainMenu")
+	{
+		MainMenuController.ScreenSelectionCount = 0;
+		MainMenuController.characterSelection = 0;
+		Time.timeScale = 1;
+		PlayerPrefs.SetInt("Audio", 1);
+		Host.Start(scene);
+	}
+
+	public static void Run(params string[] commands)
+	{
+		foreach (string command in commands) Host.Command(command);
+	}
+
+	/// <summary>What the commands print.</summary>
+	public static string Printed(params string[] commands)
+	{
+		TextWriter console = Console.Out;
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		try { Run(commands); }
+		finally { Console.SetOut(console); }
+		return output.ToString();
+	}
+
+	public static bool Shown(string name) { return GameObject.Find(name) != null; }
+	public static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+	public static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
+}
