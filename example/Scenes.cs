@@ -27,18 +27,18 @@ public static class Scenes
 		return objects;
 	}
 
-	static Camera MainCamera(float z)
+	static Camera MainCamera(float y, float z)
 	{
 		Camera camera = Add<Camera>("Main Camera");
 		camera.gameObject.tag = "MainCamera";
-		camera.transform.position = new Vector3(0, 2.670877f, z);
+		camera.transform.position = new Vector3(0, y, z);
 		return camera;
 	}
 
 	/// <summary>"mainMenu", build index 0: Intro and MainMenuController.</summary>
 	public static void MainMenu()
 	{
-		MainCamera(-6);
+		MainCamera(2.670877f, -6);
 		Intro intro = Add<Intro>("Intro");
 		intro.gameObject.AddComponent<AudioSource>();
 		MainMenuController menu = Add<MainMenuController>("MainMenuController");
@@ -95,7 +95,7 @@ public static class Scenes
 	/// <summary>"letsExercise": gameController, Hud and the cameras around the four trainers.</summary>
 	public static void LetsExercise()
 	{
-		Camera camera = MainCamera(-3);
+		Camera camera = MainCamera(2f, -3);
 		gameController game = Add<gameController>("gameController");
 		Hud hud = Add<Hud>("Hud");
 

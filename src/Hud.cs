@@ -34,8 +34,7 @@ public class Hud : MonoBehaviour
         moveMe = false;
         YaxisMin = 1.5f;
         YaxisMax = 4.21f;
-        // Ydefault lies between YaxisMin and YaxisMax; it is assigned here but never read in this
-        // class.
+        // Ydefault lies between YaxisMin and YaxisMax; resetGame puts the camera there.
         Ydefault = 2.670877f;
         resetGame();
     }
@@ -47,19 +46,18 @@ public class Hud : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        // The "Up" flag eases toward YaxisMin, the lower bound, so the camera drops while that
-        // button is held.
+        // The "Up" flag eases toward YaxisMax, the upper bound, as in MainMenuController.
         if (moveMe)
         {
             GameObject tmpsa = GameObject.FindGameObjectWithTag("Player");
-            Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Mathf.Lerp(Camera.main.transform.position.y, YaxisMin, Time.deltaTime / 2), Camera.main.transform.position.z);
+            Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Mathf.Lerp(Camera.main.transform.position.y, YaxisMax, Time.deltaTime / 2), Camera.main.transform.position.z);
 
         }
         // If both flags are set, both lerps run in the same frame and pull against each other.
         if (moveDown)
         {
             GameObject tmpsa = GameObject.FindGameObjectWithTag("Player");
-            Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Mathf.Lerp(Camera.main.transform.position.y, YaxisMax, Time.deltaTime / 2), Camera.main.transform.position.z);
+            Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Mathf.Lerp(Camera.main.transform.position.y, YaxisMin, Time.deltaTime / 2), Camera.main.transform.position.z);
 
         }
     }
@@ -212,16 +210,15 @@ public class Hud : MonoBehaviour
         
     }
 
-    /// <summary>
-    /// Only three Animators are updated here; femaleSecond keeps its previous bool.
-    /// </summary>
     private void sholderAnimation1()
     {
        
         female.SetBool("" + gameController.dayInternealExerciseIndex, false);
+        femaleSecond.SetBool("" + gameController.dayInternealExerciseIndex, false);
         male.SetBool("" + gameController.dayInternealExerciseIndex, false);
         maleSecond.SetBool("" + gameController.dayInternealExerciseIndex, false);
         female.SetBool("sholder1", true);
+        femaleSecond.SetBool("sholder1", true);
         male.SetBool("sholder1", true);
         maleSecond.SetBool("sholder1", true);
         gameController.dayInternealExerciseIndex = "sholder1";
@@ -230,9 +227,11 @@ public class Hud : MonoBehaviour
     {
         
         female.SetBool("" + gameController.dayInternealExerciseIndex, false);
+        femaleSecond.SetBool("" + gameController.dayInternealExerciseIndex, false);
         male.SetBool("" + gameController.dayInternealExerciseIndex, false);
         maleSecond.SetBool("" + gameController.dayInternealExerciseIndex, false);
         female.SetBool("sholder2", true);
+        femaleSecond.SetBool("sholder2", true);
         male.SetBool("sholder2", true);
         maleSecond.SetBool("sholder2", true);
         gameController.dayInternealExerciseIndex = "sholder2";
@@ -613,7 +612,10 @@ public class Hud : MonoBehaviour
 
     private void hideButtons()
     {
-        
+        for (int i = 0; i < exerciseEruipmentButton.Length; i++)
+        {
+            exerciseEruipmentButton[i].SetActive(false);
+        }
     }
 
 
@@ -713,6 +715,7 @@ public class Hud : MonoBehaviour
 
     private void resetGame()
     {
+        Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Ydefault, Camera.main.transform.position.z);
     }
 
 }

@@ -14,6 +14,15 @@ static class Game
 		Host.Start(scene);
 	}
 
+	/// <summary>From a fresh start: the trainer picked in the carousel, then the day (its handler's suffix).</summary>
+	public static void Exercise(string day, int trainer = 0)
+	{
+		Fresh();
+		Run("click skipIntro", "click SelectCharacterScreen");
+		for (int i = 0; i < trainer; i++) Run("click nextCharacter");
+		Run("click DaySelectionScreen", "click daySectionFunction" + day);
+	}
+
 	public static void Run(params string[] commands)
 	{
 		foreach (string command in commands) Host.Command(command);
@@ -32,5 +41,14 @@ static class Game
 
 	public static bool Shown(string name) { return GameObject.Find(name) != null; }
 	public static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+	public static GameObject[] Characters { get { return Get<Hud>("Hud").characters; } }
+	public static Animator[] Animators
+	{
+		get
+		{
+			Hud hud = Get<Hud>("Hud");
+			return new[] { hud.female, hud.male, hud.maleSecond, hud.femaleSecond };
+		}
+	}
 	public static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
 }

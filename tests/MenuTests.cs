@@ -150,16 +150,17 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void EachDayLoadsTheExerciseSceneForThatDay()
+	public void EachDayLoadsTheExerciseSceneSetUpForThatDay()
 	{
 		string[] days = { "One", "two", "Three", "Four", "Five", "Six", "Seven", "Eight" };
 		for (int day = 1; day <= 8; day++)
 		{
-			Fresh();
-			Run("click skipIntro", "click SelectCharacterScreen", "click DaySelectionScreen", "click daySectionFunction" + days[day - 1]);
+			Exercise(days[day - 1]);
 			Assert.Equal("letsExercise", Engine.scene);
-			Assert.Equal(day, MainMenuController.daySelectionInt);
 			Assert.True(Shown("trainingdays" + (day - 1)));
+			Assert.All(Animators, a => Assert.True(a.GetBool("day" + day)));
+			Assert.Equal(day <= 2, Shown("weightPlayerWise7"));
+			Assert.Equal(day == 5, Shown("panelOfButtons"));
 		}
 	}
 
@@ -201,11 +202,13 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ComingBackFromExerciseShowsTheMenuOrTheDayScreenWithTheTrainer()
+	public void BackFromExerciseToTheMenuOrToTheDayScreenWithTheTrainer()
 	{
-		Fresh("letsExercise");
-		Run("click MainMenuSelectionScreen");
+		Exercise("Four", 1);
+		Run("click SelectPauseButton", "click MainMenuSelectionScreen");
 		Assert.Equal("mainMenu", Engine.scene);
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(0, MainMenuController.characterSelection);
 		Assert.True(Shown("playButton") && !Shown("intro"));
 		Assert.True(Get<AudioSource>("Intro").isPlaying);
 
