@@ -149,8 +149,8 @@ public static class Scenes
 		database.items.Add(new InvBaseItem { name = "Axe", slot = InvBaseItem.Slot.Weapon, minItemLevel = 3, maxItemLevel = 8, attachment = Make("axeModel", true, models) });
 
 		InvEquipment equipment = Add<InvEquipment>("character");
-		Add<InvAttachmentPoint>("weaponPoint", true, equipment.transform).slot = InvBaseItem.Slot.Weapon;
-		Add<InvAttachmentPoint>("shieldPoint", true, equipment.transform).slot = InvBaseItem.Slot.Shield;
+		Make("weaponPoint", true, equipment.transform, 0.4f, 1f).AddComponent<InvAttachmentPoint>().slot = InvBaseItem.Slot.Weapon;
+		Make("shieldPoint", true, equipment.transform, -0.4f, 1f).AddComponent<InvAttachmentPoint>().slot = InvBaseItem.Slot.Shield;
 		equipment.gameObject.AddComponent<EquipItems>().itemIDs = new[] { 0, 1, 7 };
 		Add<EquipRandomItem>("equipRandom").equipment = equipment;
 

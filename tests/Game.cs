@@ -28,13 +28,13 @@ static class Game
 		foreach (string command in commands) Host.Command(command);
 	}
 
-	/// <summary>What the commands print.</summary>
-	public static string Printed(params string[] commands)
+	/// <summary>What the action prints.</summary>
+	public static string Printed(Action action)
 	{
 		TextWriter console = Console.Out;
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
-		try { Run(commands); }
+		try { action(); }
 		finally { Console.SetOut(console); }
 		return output.ToString();
 	}

@@ -193,7 +193,7 @@ public class MenuTests
 	public void RateShareAndMusic()
 	{
 		Fresh();
-		string printed = Printed("click RateUs", "click ShareMe", "click musicOn");
+		string printed = Printed(() => Run("click RateUs", "click ShareMe", "click musicOn"));
 		Assert.Contains("OpenURL market://details?id=com.example.app", printed);
 		Assert.Contains("title \"Fitness trainer\", subject \"\", content \"Eight days", printed);
 		AudioSource audio = Get<AudioSource>("MainMenuController");
