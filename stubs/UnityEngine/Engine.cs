@@ -17,8 +17,7 @@ namespace UnityEngine
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<string> buildOrder = new List<string>();
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
-		static readonly Dictionary<Transform, Quaternion> builtRotations = new Dictionary<Transform, Quaternion>();
-		static readonly Dictionary<Transform, Vector3> builtPositions = new Dictionary<Transform, Vector3>();
+		static readonly Dictionary<Transform, (Vector3, Quaternion)> builtPoses = new Dictionary<Transform, (Vector3, Quaternion)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		internal static string pendingScene;
 		internal static int frameCount;
@@ -43,23 +42,17 @@ namespace UnityEngine
 			pendingScene = null;
 			scene = name;
 			builders[name]();
-			builtPositions.Clear();
-			builtRotations.Clear();
-			foreach (GameObject go in objects)
-			{
-				builtPositions[go.transform] = go.transform.position;
-				builtRotations[go.transform] = go.transform.rotation;
-			}
+			builtPoses.Clear();
+			foreach (GameObject go in objects) builtPoses[go.transform] = (go.transform.position, go.transform.rotation);
 		}
 
 		/// <summary>Whether the object stands elsewhere than where its scene was built.</summary>
 		public static bool Moved(Transform t)
 		{
-			Vector3 p;
-			Quaternion r;
-			if (!builtPositions.TryGetValue(t, out p) || !builtRotations.TryGetValue(t, out r)) return true;
-			Quaternion q = t.rotation;
-			return Vector3.Distance(p, t.position) > 0.0001f || Math.Abs(r.x * q.x + r.y * q.y + r.z * q.z + r.w * q.w) < 0.99999f;
+			(Vector3, Quaternion) built;
+			if (!builtPoses.TryGetValue(t, out built)) return true;
+			Quaternion r = built.Item2, q = t.rotation;
+			return Vector3.Distance(built.Item1, t.position) > 0.0001f || Math.Abs(r.x * q.x + r.y * q.y + r.z * q.z + r.w * q.w) < 0.99999f;
 		}
 
 		/// <summary>
