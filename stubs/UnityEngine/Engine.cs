@@ -51,8 +51,7 @@ namespace UnityEngine
 		{
 			(Vector3, Quaternion) built;
 			if (!builtPoses.TryGetValue(t, out built)) return true;
-			Quaternion r = built.Item2, q = t.rotation;
-			return Vector3.Distance(built.Item1, t.position) > 0.0001f || Math.Abs(r.x * q.x + r.y * q.y + r.z * q.z + r.w * q.w) < 0.99999f;
+			return Vector3.Distance(built.Item1, t.position) > 0.0001f || Math.Abs(Quaternion.Dot(built.Item2, t.rotation)) < 0.99999f;
 		}
 
 		/// <summary>

@@ -68,11 +68,12 @@ namespace UnityEngine
 		}
 
 		public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
+		public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
 
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
 		{
 			t = Mathf.Clamp(t, 0, 1);
-			double dot = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
+			double dot = Dot(a, b);
 			if (dot < 0) { dot = -dot; b = new Quaternion(-b.x, -b.y, -b.z, -b.w); }
 			double wa = 1 - t, wb = t;
 			if (dot < 0.9995)

@@ -96,22 +96,12 @@ namespace UnityEngine
 			foreach (Component c in components.ToArray()) Engine.Invoke(c, methodName);
 		}
 
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			foreach (GameObject go in Engine.objects)
-			{
-				if (go.tag == tag && go.activeInHierarchy) return go;
-			}
-			return null;
-		}
+		public static GameObject FindGameObjectWithTag(string tag) { return FindActive(go => go.tag == tag); }
+		public static GameObject Find(string name) { return FindActive(go => go.name == name); }
 
-		public static GameObject Find(string name)
+		static GameObject FindActive(Predicate<GameObject> match)
 		{
-			foreach (GameObject go in Engine.objects)
-			{
-				if (go.name == name && go.activeInHierarchy) return go;
-			}
-			return null;
+			return Engine.objects.Find(go => go.activeInHierarchy && match(go));
 		}
 
 		internal GameObject Clone()
