@@ -44,8 +44,11 @@ public static class Scenes
 		MainMenuController menu = Add<MainMenuController>("MainMenuController");
 		menu.gameObject.AddComponent<AudioSource>();
 
-		intro.playButton = Make("playButton", false);
+		// The play button screen is the menu screen: SelectCharacterScreen hides it by its tag,
+		// backMainScreen and QuitNo show it again, and the back key works while it shows.
+		intro.playButton = menu.mainMenuScreen = Make("playButton", false);
 		intro.playButton.tag = "playButtonScreen";
+		intro.playButton.AddComponent<Renderer>();
 		intro.intro = Make("intro", false);
 		intro.bgMusic = Make("bgMusic", false);
 		GameObject instructor = Make("instructor", true, null, 0.04609172f, 0f, 2.253062f);
@@ -72,8 +75,6 @@ public static class Scenes
 		menu.title = "Fitness trainer";
 		menu.content = "Eight days of training with your own 3D trainer.";
 		menu.mainBg = new AudioClip { name = "mainBg" };
-		menu.mainMenuScreen = Make("mainMenuScreen");
-		menu.mainMenuScreen.AddComponent<Renderer>();
 		menu.quitScreen = Make("quitScreen", false);
 		menu.selectionScreen = Make("selectionScreen", false);
 		Transform selection = menu.selectionScreen.transform;

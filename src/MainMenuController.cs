@@ -36,6 +36,10 @@ public class MainMenuController : MonoBehaviour
 		YaxisMax = 4.21f;
 		Ydefault = 2.670877f;
 		moveMe = false;
+		// Back from the exercise scene the carousel shows the trainer that is still chosen.
+		int chosen = characterSelection;
+		characterSelection = 0;
+		for (int i = 0; i < chosen; i++) nextCharacter();
 	
 	}
 
@@ -151,6 +155,8 @@ public class MainMenuController : MonoBehaviour
 
 	void backMainScreen()
 	{
+		// Steps the carousel back to trainer 0 so its labels, model and arrows match the index.
+		for (int i = characterSelection; i > 0; i--) backCharacter();
 		characterSelection = 0;
 		hideInstructor.SetActive (true);
 		mainMenuScreen.SetActive (true);

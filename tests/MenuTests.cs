@@ -123,8 +123,11 @@ public class MenuTests
 		Assert.True(Shown("selectionScreen") && !Shown("daySelectionScreen"));
 		Run("click nextCharacter", "click backMainScreen");
 		Assert.Equal(0, MainMenuController.characterSelection);
-		Assert.True(Shown("mainMenuScreen") && Shown("instructor"));
+		Assert.True(Shown("playButton") && Shown("instructor"));
 		Assert.False(Shown("selectionScreen"));
+		Run("click SelectCharacterScreen");
+		Assert.Equal("Tracy", Get<UILabel>("label0").text);
+		Assert.True(Shown("CharacterFemale") && !Shown("Charactermale") && !Shown("characterSelectionBack"));
 	}
 
 	[Fact]
@@ -168,10 +171,10 @@ public class MenuTests
 	public void BackKeyOpensTheQuitDialogWhichClosesOrQuits()
 	{
 		Fresh();
-		Run("key Escape");
-		Assert.True(Shown("quitScreen") && !Shown("mainMenuScreen"));
+		Run("click skipIntro", "key Escape");
+		Assert.True(Shown("quitScreen") && !Shown("playButton"));
 		Run("key Escape", "click QuitNo");
-		Assert.True(Shown("mainMenuScreen") && !Shown("quitScreen"));
+		Assert.True(Shown("playButton") && !Shown("quitScreen"));
 		Run("key Escape", "click QuitYes");
 		Assert.True(Engine.quit);
 	}
@@ -216,5 +219,8 @@ public class MenuTests
 		Assert.Equal("mainMenu", Engine.scene);
 		Assert.True(Shown("daySelectionScreen") && Shown("characterRamp2"));
 		Assert.False(Shown("instructor") || Shown("playButton"));
+		Run("click backCharacterScreen");
+		Assert.Equal("Jack", Get<UILabel>("label0").text);
+		Assert.True(Shown("CharactermaleSecond") && !Shown("CharacterFemale"));
 	}
 }
