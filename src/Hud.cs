@@ -49,14 +49,12 @@ public class Hud : MonoBehaviour
         // The "Up" flag eases toward YaxisMax, the upper bound, as in MainMenuController.
         if (moveMe)
         {
-            GameObject tmpsa = GameObject.FindGameObjectWithTag("Player");
             Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Mathf.Lerp(Camera.main.transform.position.y, YaxisMax, Time.deltaTime / 2), Camera.main.transform.position.z);
 
         }
         // If both flags are set, both lerps run in the same frame and pull against each other.
         if (moveDown)
         {
-            GameObject tmpsa = GameObject.FindGameObjectWithTag("Player");
             Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Mathf.Lerp(Camera.main.transform.position.y, YaxisMin, Time.deltaTime / 2), Camera.main.transform.position.z);
 
         }

@@ -77,7 +77,6 @@ public class MainMenuController : MonoBehaviour
 		if (moveMe == true) {
 
 
-			GameObject obj =GameObject.FindGameObjectWithTag("Player");
 			
 			// Lerp by Time.deltaTime/2 covers a fraction of the remaining distance, so the camera
 			// eases and slows near YaxisMax. At 60 fps that is about 0.83% per frame.
@@ -88,7 +87,6 @@ public class MainMenuController : MonoBehaviour
 		if (moveDown == true) {
 			
 			
-			GameObject obj =GameObject.FindGameObjectWithTag("Player");
 			Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Mathf.Lerp(Camera.main.transform.position.y, YaxisMin, Time.deltaTime/2), Camera.main.transform.position.z);
 
 						
