@@ -22,7 +22,7 @@ public class gameController : MonoBehaviour
     void Start()
     {
         // Missing key defaults to 1, so sound is on unless 0 was stored.
-        AudioListener.volume = (float)PlayerPrefs.GetInt("Audio", 1);
+        AudioListener.volume = PlayerPrefs.GetInt("Audio", 1);
         // 0, 1 and 2 pick specific characters; any other value shows the second female.
         if (MainMenuController.characterSelection == 0)
         {
